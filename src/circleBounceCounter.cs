@@ -4,7 +4,7 @@ using UnityEngine;
 [Serializable]
 public class circleBounceCounter : MonoBehaviour
 {
-    public new Transform effect;
+    public Transform effect;
     private int bounceCount;
     public int allowedBounces = 3;
     public Rigidbody rb;

@@ -6,7 +6,7 @@ using UnityEngine;
 public class circlelevel4logic : MonoBehaviour
 {
     public PhysicMaterial newMaterial;
-    public new Transform effect;
+    public Transform effect;
     private int bounceCount;
     public int allowedBounces = 3;
     public Rigidbody rb;

@@ -5,7 +5,7 @@ using UnityEngine;
 public class circlelevel5logic : MonoBehaviour
 {
     public PhysicMaterial newMaterial;
-    public new Transform effect;
+    public Transform effect;
     private int bounceCount;
     public int allowedBounces = 3;
     public Rigidbody rb;
