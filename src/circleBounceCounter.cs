@@ -18,7 +18,7 @@ public class circleBounceCounter : MonoBehaviour
 
     public virtual void OnCollisionEnter(Collision col)
     {
-        if (col.other.CompareTag("ground"))
+        if (col.collider.CompareTag("ground"))
         {
             this.bounceCount++;
             // Every ground hit except the one that reaches the limit plays the bounce sound.

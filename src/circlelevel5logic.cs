@@ -23,7 +23,7 @@ public class circlelevel5logic : MonoBehaviour
         // Sound plays on every collision; only ground contact swaps the material, and repeats
         // reassign the same one.
         AudioController.Play("collides5");
-        if (col.other.CompareTag("ground"))
+        if (col.collider.CompareTag("ground"))
             this.collider.material = this.newMaterial;
     }
 }

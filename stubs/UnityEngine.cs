@@ -21,7 +21,7 @@ public class PhysicMaterial { }
 
 public record WaitForSeconds(float seconds);
 
-public record Collision(Component other);
+public record Collision(Component collider);
 
 public class Object
 {
